@@ -38,7 +38,7 @@ namespace RunSnap
                 string ipAddress;
                 using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.IP))
                 {
-                    socket.Connect("8.8.8.8", 65530);
+                    socket.Connect(ConfigurationManager.AppSettings["IpLookupAddress"], 65530);
                     IPEndPoint endPoint = socket.LocalEndPoint as IPEndPoint;
                     ipAddress = endPoint.Address.ToString();
                 }
@@ -83,7 +83,7 @@ namespace RunSnap
                     string ipAddress;
                     using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.IP))
                     {
-                        socket.Connect("8.8.8.8", 65530);
+                        socket.Connect(ConfigurationManager.AppSettings["IpLookupAddress"], 65530);
                         IPEndPoint endPoint = socket.LocalEndPoint as IPEndPoint;
                         ipAddress = endPoint.Address.ToString();
                     }

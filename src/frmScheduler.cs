@@ -1,5 +1,3 @@
-using DatabaseWrapper.Core;
-using RunSnap.Controllers;
 using System;
 using System.Windows.Forms;
 

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace RunSnap
+{
+    // PLACEHOLDER: to be written
+    public class frmAbout : Form
+    {
+        public frmAbout()
+        {
+        }
+    }
+}

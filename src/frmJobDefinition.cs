@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace RunSnap
+{
+    // PLACEHOLDER: to be written
+    public class frmJobDefinition : Form
+    {
+        public frmJobDefinition(string connectionString, string jobName)
+        {
+        }
+    }
+}
