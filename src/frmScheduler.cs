@@ -154,7 +154,7 @@ namespace RunSnap
                     model.DayOfWeek = "0";
                     model.WeeksToWait = "0";
                     model.RepeatEveryHour = "0";
-                    model.DayOfMonth = GetSelectedMonths();
+                    model.DayOfMonth = GetSelectedDays();
                     model.Minutes = "0";
                 }
 

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RunSnap.Tests
 {
     /// <summary>
@@ -23,6 +25,28 @@ namespace RunSnap.Tests
         public static void Click(Form form, string name)
         {
             Get<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>Clicks the menu item of that name in any of the form's menus.</summary>
+        public static void Menu(Form form, string name)
+        {
+            Descendants(form).OfType<ToolStrip>().SelectMany(strip => Items(strip.Items)).First(item => item.Name == name).PerformClick();
+        }
+
+        public static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(item => new[] { item }.Concat(item is ToolStripMenuItem menu ? Items(menu.DropDownItems) : new ToolStripItem[0]));
+        }
+
+        /// <summary>The column of a grid, row by row, as text.</summary>
+        public static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells[column].Value)).ToArray();
         }
 
         /// <summary>Runs the action; each dialog it opens goes to the next handler in turn.</summary>
