@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using MySqlConnector;
 using Xunit;
 
@@ -55,6 +56,23 @@ namespace RunSnap.Tests
 
             controller.DeleteExecutable(name, "tool");
             controller.DeleteRunInDirectory(name, "work");
+            controller.DeleteJob(jobId);
+        }
+
+        [Fact]
+        public void MainWindowListsTheJobsAndShowsTheChosenJobsSteps()
+        {
+            var controller = new JobController(Ui.Db);
+            string name = NewName();
+            int jobId = NewJob(controller, name);
+            controller.SaveJobStep(new JobStepModel { JobID = jobId, StepID = 1, StepName = "greet", Executable = "/bin/echo" });
+            var main = new frmRunsnap(Ui.Db, jobId);
+            main.Show();
+            Ui.Menu(main, "stepsMenuItem");
+            Assert.Equal(name, Ui.Get<ComboBox>(main, "cbJobs").Text);
+            Assert.Equal(new[] { "greet" }, Ui.Column(Ui.Get<DataGridView>(main, "dgData"), "Step Name"));
+            Assert.Equal(Ui.Db, Ui.Get<TextBox>(main, "txtConnectionString").Text);
+            main.Dispose();
             controller.DeleteJob(jobId);
         }
 
