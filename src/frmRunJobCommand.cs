@@ -95,6 +95,11 @@ namespace RunSnap
             _steps.Columns.Add("Exit Code");
             _steps.Columns.Add("Output");
             dgSteps.DataSource = _steps;
+            // The title names the job, so its id and name columns are hidden.
+            dgSteps.Columns["Job Id"].Visible = false;
+            dgSteps.Columns["Job Name"].Visible = false;
+            dgSteps.Columns["Output"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            dgSteps.Columns["Output"].Width = 300;
         }
 
         protected override void Dispose(bool disposing)
