@@ -732,14 +732,14 @@ namespace RunSnap
         }
 
         /// <summary>
-        /// When the form was opened from another form, only this form closes. When it is the
-        /// top-level form, the whole application exits.
+        /// When the form was opened from another form (the main window hidden by a connection
+        /// change), that form is closed too, and so on until the top-level form exits the application.
         /// </summary>
         private void frmRunsnap_FormClosed(object sender, FormClosedEventArgs e)
         {
             if(_form != null)
             {
-                this.Close();
+                _form.Close();
             }
             else
             {
