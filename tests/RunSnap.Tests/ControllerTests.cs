@@ -117,6 +117,11 @@ namespace RunSnap.Tests
         internal static int NewJob(JobController controller, string name)
         {
             controller.SaveJob(new JobModel { JobName = name, IsEnabled = true, JobDescription = "d", CreatedBy = "me" });
+            return JobId(controller, name);
+        }
+
+        internal static int JobId(JobController controller, string name)
+        {
             foreach (DataRow row in controller.GetJobs().Tables[0].Rows)
             {
                 if ((string)row["Job Name"] == name)
