@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -16,7 +17,7 @@ namespace RunSnap
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private Label label1;
+        protected Label label1;
         private Button btnNew;
         private Button btnEdit;
         private Button btnDelete;
@@ -45,7 +46,7 @@ namespace RunSnap
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            frmExecutable frm = new frmExecutable(String.Empty, String.Empty);
+            Form frm = NewEditor(String.Empty, String.Empty);
             // ShowDialog blocks until the editor closes, so the reload below sees its changes.
             frm.ShowDialog();
             LoadData();
@@ -59,7 +60,7 @@ namespace RunSnap
         private void btnDelete_Click(object sender, EventArgs e)
         {
 
-            if (MessageBox.Show("Are you sure you want to delete selected executable?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show("Are you sure you want to delete selected " + ItemName + "?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 try
                 {
@@ -70,7 +71,7 @@ namespace RunSnap
                     String jobGroup = dgExecutable.SelectedRows[0].Cells[1].Value as string;
 
                     JobController jobController = new JobController(_connectionString);
-                    jobController.DeleteExecutable(jobName, jobGroup);
+                    DeleteRow(jobController, jobName, jobGroup);
 
                     LoadData();
                 }
@@ -86,13 +87,30 @@ namespace RunSnap
 
         #endregion
 
+        protected virtual string ItemName { get { return "executable"; } }
+
+        protected virtual DataSet GetRows(JobController jobController)
+        {
+            return jobController.GetExecutables();
+        }
+
+        protected virtual void DeleteRow(JobController jobController, string hostName, string name)
+        {
+            jobController.DeleteExecutable(hostName, name);
+        }
+
+        protected virtual Form NewEditor(string hostName, string name)
+        {
+            return new frmExecutable(hostName, name);
+        }
+
         private void LoadData()
         {
             try
             {
                 JobController jobController = new JobController(_connectionString);
                 // Only the first table of the returned set is shown.
-                dgExecutable.DataSource = jobController.GetExecutables().Tables[0];
+                dgExecutable.DataSource = GetRows(jobController).Tables[0];
             }
             catch (Exception ex)
             {
@@ -112,7 +130,7 @@ namespace RunSnap
                 String jobName = dgExecutable.SelectedRows[0].Cells[0].Value as string;
                 String jobGroup = dgExecutable.SelectedRows[0].Cells[1].Value as string;
 
-                frmExecutable frm = new frmExecutable(jobName, jobGroup);
+                Form frm = NewEditor(jobName, jobGroup);
                 frm.ShowDialog();
 
                 LoadData();

@@ -67,6 +67,8 @@ namespace DatabaseWrapper
         // Rewrites the T-SQL that MariaDB does not take into its own form.
         private static string Adapt(string sql)
         {
+            // T-SQL takes a backslash (C:\tools) as itself; MariaDB's literals take it doubled.
+            sql = sql.Replace("\\", "\\\\");
             sql = Regex.Replace(sql, @"(\[\w+\]\.)?\[dbo\]\.", string.Empty, RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"GETDATE\(\)", "NOW()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bDATEDIFF\s*\(\s*(\w+)\s*,", "TIMESTAMPDIFF($1,", RegexOptions.IgnoreCase);
