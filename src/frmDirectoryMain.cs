@@ -25,14 +25,14 @@ namespace RunSnap
             return jobController.GetRunInDirectories();
         }
 
-        protected override void DeleteRow(JobController jobController, string hostName, string name)
+        protected override void DeleteRow(JobController jobController, DataGridViewRow row)
         {
-            jobController.DeleteRunInDirectory(hostName, name);
+            jobController.DeleteRunInDirectory(row.Cells[0].Value as string, row.Cells[1].Value as string);
         }
 
-        protected override Form NewEditor(string hostName, string name)
+        protected override Form NewEditor(DataGridViewRow row)
         {
-            return new frmDirectory(hostName, name);
+            return row == null ? new frmDirectory(string.Empty, string.Empty) : new frmDirectory(row.Cells[0].Value as string, row.Cells[1].Value as string);
         }
     }
 }

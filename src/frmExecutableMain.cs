@@ -12,7 +12,7 @@ namespace RunSnap
     {
         #region Global Declaration
 
-        private string _connectionString;
+        protected string _connectionString;
 
         #endregion
 
@@ -22,7 +22,7 @@ namespace RunSnap
         private Button btnEdit;
         private Button btnDelete;
         private Panel panel1;
-        private DataGridView dgExecutable;
+        protected DataGridView dgExecutable;
         
         /// <summary>
         /// frmExecutableMain
@@ -46,10 +46,7 @@ namespace RunSnap
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            Form frm = NewEditor(String.Empty, String.Empty);
-            // ShowDialog blocks until the editor closes, so the reload below sees its changes.
-            frm.ShowDialog();
-            LoadData();
+            EditExecutable(true);
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -67,11 +64,8 @@ namespace RunSnap
                     // Cell 0 is the job name and cell 1 the group, so the first table from
                     // GetExecutables must keep that column order. With no row selected this index
                     // throws, and the catch logs and reports it.
-                    String jobName = dgExecutable.SelectedRows[0].Cells[0].Value as string;
-                    String jobGroup = dgExecutable.SelectedRows[0].Cells[1].Value as string;
-
                     JobController jobController = new JobController(_connectionString);
-                    DeleteRow(jobController, jobName, jobGroup);
+                    DeleteRow(jobController, dgExecutable.SelectedRows[0]);
 
                     LoadData();
                 }
@@ -94,14 +88,17 @@ namespace RunSnap
             return jobController.GetExecutables();
         }
 
-        protected virtual void DeleteRow(JobController jobController, string hostName, string name)
+        protected virtual void DeleteRow(JobController jobController, DataGridViewRow row)
         {
-            jobController.DeleteExecutable(hostName, name);
+            jobController.DeleteExecutable(row.Cells[0].Value as string, row.Cells[1].Value as string);
         }
 
-        protected virtual Form NewEditor(string hostName, string name)
+        /// <summary>
+        /// The editor of the row, or of a new entry when row is null.
+        /// </summary>
+        protected virtual Form NewEditor(DataGridViewRow row)
         {
-            return new frmExecutable(hostName, name);
+            return row == null ? new frmExecutable(String.Empty, String.Empty) : new frmExecutable(row.Cells[0].Value as string, row.Cells[1].Value as string);
         }
 
         private void LoadData()
@@ -121,16 +118,14 @@ namespace RunSnap
             }
         }
 
-        private void EditExecutable()
+        private void EditExecutable(bool isNew = false)
         {
             try
             {
                 // Same column rule as delete. With no selected row the editor never opens and the
                 // error is logged instead.
-                String jobName = dgExecutable.SelectedRows[0].Cells[0].Value as string;
-                String jobGroup = dgExecutable.SelectedRows[0].Cells[1].Value as string;
-
-                Form frm = NewEditor(jobName, jobGroup);
+                Form frm = NewEditor(isNew ? null : dgExecutable.SelectedRows[0]);
+                // ShowDialog blocks until the editor closes, so the reload below sees its changes.
                 frm.ShowDialog();
 
                 LoadData();

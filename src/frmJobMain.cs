@@ -1,266 +1,39 @@
-using System;
-using System.Drawing;
+using System.Data;
 using System.Windows.Forms;
 
 namespace RunSnap
 {
     /// <summary>
-    /// frmJobMain
+    /// frmJobMain: the jobs, in frmExecutableMain's list.
     /// </summary>
-    public class frmJobMain : Form
+    public class frmJobMain : frmExecutableMain
     {
-        #region Global Declaration
-
-        private string _connectionString;
-
-        #endregion
-
-        private System.ComponentModel.IContainer components = null;
-        private Label label1;
-        private Button btnNew;
-        private Button btnEdit;
-        private Button btnDelete;
-        private Panel panel1;
-        private DataGridView dgJobs;
-        
         /// <summary>
         /// frmJobMain
         /// </summary>
         /// <param name="connectionString">Connection string for database</param>
-        public frmJobMain(string connectionString)
+        public frmJobMain(string connectionString) : base(connectionString)
         {
-            InitializeComponent();
-            this._connectionString = connectionString;
-            LoadData();
+            Name = "frmJobMain";
+            Text = label1.Text = "Jobs";
         }
 
-        #region Event Handler
+        protected override string ItemName { get { return "job"; } }
 
-        private void dgJobs_DoubleClick(object sender, EventArgs e)
+        protected override DataSet GetRows(JobController jobController)
         {
-            EditJob();
+            return jobController.GetJobs();
         }
 
-        private void btnNew_Click(object sender, EventArgs e)
+        // Cell 0 is the job id. Deleting a job deletes its steps and schedules too.
+        protected override void DeleteRow(JobController jobController, DataGridViewRow row)
         {
-            frmJob frm = new frmJob(_connectionString, 0);
-            frm.ShowDialog();
-            LoadData();
+            jobController.DeleteJob((int)row.Cells[0].Value);
         }
 
-        private void btnEdit_Click(object sender, EventArgs e)
+        protected override Form NewEditor(DataGridViewRow row)
         {
-            EditJob();
+            return new frmJob(_connectionString, row == null ? 0 : (int)row.Cells[0].Value);
         }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            if (MessageBox.Show("Are you sure you want to delete selected job?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            {
-                try
-                {
-                    // Cell 0 is the job id. Deleting a job deletes its steps and schedules too.
-                    int jobId = int.Parse(dgJobs.SelectedRows[0].Cells[0].Value.ToString());
-
-                    JobController jobController = new JobController(_connectionString);
-                    jobController.DeleteJob(jobId);
-
-                    LoadData();
-                }
-                catch (Exception ex)
-                {
-                    ErrorLogController errLog = new ErrorLogController(_connectionString);
-                    errLog.InsertErrorLog(ex);
-
-                    MessageBox.Show(ex.Message + " Please contact us at support@vendor.example for assistance.", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-        }
-
-        #endregion
-
-        private void LoadData()
-        {
-            try
-            {
-                JobController jobController = new JobController(_connectionString);
-                dgJobs.DataSource = jobController.GetJobs().Tables[0];
-            }
-            catch (Exception ex)
-            {
-                ErrorLogController errLog = new ErrorLogController(_connectionString);
-                errLog.InsertErrorLog(ex);
-
-                MessageBox.Show(ex.Message + " Please contact us at support@vendor.example for assistance.", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void EditJob()
-        {
-            try
-            {
-                int jobId = int.Parse(dgJobs.SelectedRows[0].Cells[0].Value.ToString());
-
-                frmJob frm = new frmJob(_connectionString, jobId);
-                frm.ShowDialog();
-
-                LoadData();
-            }
-            catch (Exception ex)
-            {
-                ErrorLogController errLog = new ErrorLogController(_connectionString);
-                errLog.InsertErrorLog(ex);
-
-                MessageBox.Show(ex.Message + " Please contact us at support@vendor.example for assistance.", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            DataGridViewCellStyle alternatingStyle = new DataGridViewCellStyle();
-            DataGridViewCellStyle defaultStyle = new DataGridViewCellStyle();
-            DataGridViewCellStyle rowsStyle = new DataGridViewCellStyle();
-            this.label1 = new Label();
-            this.btnNew = new Button();
-            this.btnEdit = new Button();
-            this.btnDelete = new Button();
-            this.panel1 = new Panel();
-            this.dgJobs = new DataGridView();
-            this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgJobs)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new Point(8, 7);
-            this.label1.Margin = new Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(142, 29);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Jobs";
-            // 
-            // btnNew
-            // 
-            this.btnNew.BackColor = Color.FromArgb(19, 132, 214);
-            this.btnNew.FlatStyle = FlatStyle.Flat;
-            this.btnNew.ForeColor = SystemColors.ControlLightLight;
-            this.btnNew.Location = new Point(8, 41);
-            this.btnNew.Margin = new Padding(4);
-            this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new Size(100, 28);
-            this.btnNew.TabIndex = 0;
-            this.btnNew.Text = "New";
-            this.btnNew.UseVisualStyleBackColor = false;
-            this.btnNew.Click += new EventHandler(this.btnNew_Click);
-            // 
-            // btnEdit
-            // 
-            this.btnEdit.BackColor = Color.FromArgb(19, 132, 214);
-            this.btnEdit.FlatStyle = FlatStyle.Flat;
-            this.btnEdit.ForeColor = SystemColors.ControlLightLight;
-            this.btnEdit.Location = new Point(116, 41);
-            this.btnEdit.Margin = new Padding(4);
-            this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Size = new Size(100, 28);
-            this.btnEdit.TabIndex = 1;
-            this.btnEdit.Text = "Edit";
-            this.btnEdit.UseVisualStyleBackColor = false;
-            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
-            // 
-            // btnDelete
-            // 
-            this.btnDelete.BackColor = Color.FromArgb(19, 132, 214);
-            this.btnDelete.FlatStyle = FlatStyle.Flat;
-            this.btnDelete.ForeColor = SystemColors.ControlLightLight;
-            this.btnDelete.Location = new Point(224, 41);
-            this.btnDelete.Margin = new Padding(4);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new Size(100, 28);
-            this.btnDelete.TabIndex = 2;
-            this.btnDelete.Text = "Delete";
-            this.btnDelete.UseVisualStyleBackColor = false;
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-            // 
-            // panel1
-            // 
-            this.panel1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.panel1.Controls.Add(this.dgJobs);
-            this.panel1.Location = new Point(8, 76);
-            this.panel1.Margin = new Padding(4);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(665, 338);
-            this.panel1.TabIndex = 4;
-            // 
-            // dgJobs
-            // 
-            this.dgJobs.AllowUserToAddRows = false;
-            this.dgJobs.AllowUserToDeleteRows = false;
-            alternatingStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            alternatingStyle.WrapMode = DataGridViewTriState.True;
-            this.dgJobs.AlternatingRowsDefaultCellStyle = alternatingStyle;
-            this.dgJobs.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.dgJobs.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgJobs.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
-            this.dgJobs.BackgroundColor = SystemColors.ControlLightLight;
-            this.dgJobs.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            defaultStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            defaultStyle.BackColor = SystemColors.Window;
-            defaultStyle.Font = new Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            defaultStyle.ForeColor = SystemColors.ControlText;
-            defaultStyle.SelectionBackColor = SystemColors.Highlight;
-            defaultStyle.SelectionForeColor = SystemColors.HighlightText;
-            defaultStyle.WrapMode = DataGridViewTriState.True;
-            this.dgJobs.DefaultCellStyle = defaultStyle;
-            this.dgJobs.GridColor = SystemColors.ControlLightLight;
-            this.dgJobs.Location = new Point(0, 0);
-            this.dgJobs.Margin = new Padding(4);
-            this.dgJobs.MultiSelect = false;
-            this.dgJobs.Name = "dgJobs";
-            this.dgJobs.ReadOnly = true;
-            rowsStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            rowsStyle.WrapMode = DataGridViewTriState.True;
-            this.dgJobs.RowsDefaultCellStyle = rowsStyle;
-            this.dgJobs.RowTemplate.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            this.dgJobs.RowTemplate.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            this.dgJobs.RowTemplate.ReadOnly = true;
-            this.dgJobs.RowTemplate.Resizable = DataGridViewTriState.True;
-            this.dgJobs.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgJobs.Size = new Size(665, 338);
-            this.dgJobs.TabIndex = 3;
-            this.dgJobs.DoubleClick += new EventHandler(this.dgJobs_DoubleClick);
-            // 
-            // frmJobMain
-            // 
-            this.AutoScaleDimensions = new SizeF(8F, 16F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = SystemColors.ControlLightLight;
-            this.ClientSize = new Size(680, 418);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.btnDelete);
-            this.Controls.Add(this.btnEdit);
-            this.Controls.Add(this.btnNew);
-            this.Controls.Add(this.label1);
-            this.Margin = new Padding(4);
-            this.Name = "frmJobMain";
-            this.ShowIcon = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Jobs";
-            this.panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dgJobs)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
     }
 }

@@ -29,7 +29,7 @@ namespace RunSnap.Tests
             Assert.True(added.IsEnabled);
 
             string loaded = null;
-            Select(main, "dgJobs", row => (int)row.Cells[0].Value == oldId);
+            Select(main, "dgExecutable", row => (int)row.Cells[0].Value == oldId);
             Ui.WithDialogs(() => Ui.Click(main, "btnEdit"), f =>
             {
                 loaded = Ui.Get<TextBox>(f, "txtJobName").Text;
@@ -43,9 +43,9 @@ namespace RunSnap.Tests
             Assert.False(edited.IsEnabled);
             Assert.Equal("creator", edited.CreatedBy);
 
-            Select(main, "dgJobs", row => (int)row.Cells[0].Value == oldId);
+            Select(main, "dgExecutable", row => (int)row.Cells[0].Value == oldId);
             Ui.WithDialogs(() => Ui.Click(main, "btnDelete"), Ui.Answer("Yes"));
-            Assert.DoesNotContain(Rows(main, "dgJobs"), row => (int)row.Cells[0].Value == oldId);
+            Assert.DoesNotContain(Rows(main, "dgExecutable"), row => (int)row.Cells[0].Value == oldId);
             Assert.Equal(0, controller.GetJobStepsForSelectedJob(oldId).Tables[0].Rows.Count);
             main.Close();
             controller.DeleteJob(added.JobID);
@@ -70,13 +70,13 @@ namespace RunSnap.Tests
 
             var main = new frmJosStepMain(Ui.Db);
             main.Show();
-            Ui.Get<DataGridView>(main, "dgSteps").ClearSelection();
+            Ui.Get<DataGridView>(main, "dgExecutable").ClearSelection();
             var messages = new List<string>();
             Ui.WithDialogs(() => Ui.Click(main, "btnNew"), Ui.Answer("OK", messages));
             Assert.Contains("support@vendor.example", messages[0]);
 
             string seen = null;
-            Select(main, "dgSteps", row => (int)row.Cells[0].Value == jobId);
+            Select(main, "dgExecutable", row => (int)row.Cells[0].Value == jobId);
             Ui.WithDialogs(() => Ui.Click(main, "btnNew"), f =>
             {
                 var list = Ui.Get<ListBox>(f, "lstSteps");
@@ -86,7 +86,7 @@ namespace RunSnap.Tests
             });
             Assert.Equal("2 after 1 , first", seen);
 
-            Select(main, "dgSteps", row => (int)row.Cells[0].Value == jobId && (int)row.Cells[2].Value == 1);
+            Select(main, "dgExecutable", row => (int)row.Cells[0].Value == jobId && (int)row.Cells[2].Value == 1);
             Ui.WithDialogs(() => Ui.Click(main, "btnEdit"), f =>
             {
                 seen = Ui.Get<ComboBox>(f, "cbJob").Enabled + " " + Ui.Get<NumericUpDown>(f, "numStepSequence").Enabled + " "
@@ -96,9 +96,9 @@ namespace RunSnap.Tests
             });
             Assert.Equal("False False cmd True", seen);
 
-            Select(main, "dgSteps", row => (int)row.Cells[0].Value == jobId && (int)row.Cells[2].Value == 2);
+            Select(main, "dgExecutable", row => (int)row.Cells[0].Value == jobId && (int)row.Cells[2].Value == 2);
             Ui.WithDialogs(() => Ui.Click(main, "btnDelete"), Ui.Answer("Yes"));
-            var left = Rows(main, "dgSteps").Where(row => (int)row.Cells[0].Value == jobId).ToList();
+            var left = Rows(main, "dgExecutable").Where(row => (int)row.Cells[0].Value == jobId).ToList();
             Assert.Single(left);
             Assert.Equal("first edited", left[0].Cells[3].Value);
             main.Close();
