@@ -753,6 +753,15 @@ namespace RunSnap
         {
             try
             {
+                // Only an empty or whitespace connection string is replaced, using the configured
+                // "RunSnapConnection" entry or an empty string if that entry is absent. This runs
+                // before the first query, so the queries and the error log below use that value.
+                if (string.IsNullOrWhiteSpace(_connectionString))
+                {
+                    _connectionString = ConfigurationManager.ConnectionStrings["RunSnapConnection"] != null ? ConfigurationManager.ConnectionStrings["RunSnapConnection"].ToString() : string.Empty;
+                }
+
+                txtConnectionString.Text = _connectionString;
                 JobController jobController = new JobController(_connectionString);
                 DataSet ds = jobController.GetJobs();
                 if (ds != null && ds.Tables.Count > 0)
@@ -901,15 +910,6 @@ namespace RunSnap
                         dgData.Columns[0].Visible = false;
                         break;
                 }
-                // Only an empty or whitespace connection string is replaced, using the configured
-                // "RunSnapConnection" entry or an empty string if that entry is absent. The grid
-                // queries earlier in this call have already run with the value as passed in.
-                if (string.IsNullOrWhiteSpace(_connectionString))
-                {
-                    _connectionString = ConfigurationManager.ConnectionStrings["RunSnapConnection"] != null ? ConfigurationManager.ConnectionStrings["RunSnapConnection"].ToString() : string.Empty;
-                }
-
-                txtConnectionString.Text = _connectionString;
             }
             catch (Exception ex)
             {

@@ -74,6 +74,13 @@ namespace RunSnap.Tests
             Assert.Equal(Ui.Db, Ui.Get<TextBox>(main, "txtConnectionString").Text);
             main.Dispose();
             controller.DeleteJob(jobId);
+
+            // With no job, the Steps view (picked above) reports its failed query once, and the
+            // window still takes the configured connection.
+            Sql("DELETE FROM job");
+            Ui.WithDialogs(() => main = new frmRunsnap(), Ui.Answer("OK"));
+            Assert.Equal(Ui.Db, Ui.Get<TextBox>(main, "txtConnectionString").Text);
+            main.Dispose();
         }
 
         [Fact]
