@@ -18,6 +18,8 @@ namespace RunSnap.Tests
         public void ChangeConnectionShowsTheSecondDatabasesJobsAndSavesIt()
         {
             var controller = new JobController(Db2);
+            var firstController = new JobController(Ui.Db);
+            int firstJob = ControllerTests.NewJob(firstController, ControllerTests.NewName());
             string name = "conn-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
             string configText = File.ReadAllText(configFile);
@@ -29,7 +31,7 @@ namespace RunSnap.Tests
                 // window closes main, then the opener. (The top window's Application.Exit would
                 // stop this thread's later dialogs.)
                 var opener = new Form();
-                var main = new frmRunsnap(Ui.Db, 0, opener);
+                var main = new frmRunsnap(Ui.Db, firstJob, opener);
                 main.Show();
                 Ui.WithDialogs(() =>
                 {
@@ -64,6 +66,7 @@ namespace RunSnap.Tests
                 File.WriteAllText(configFile, configText);
                 ConfigurationManager.RefreshSection("connectionStrings");
                 controller.DeleteJob(ControllerTests.JobId(controller, name));
+                firstController.DeleteJob(firstJob);
             }
         }
     }

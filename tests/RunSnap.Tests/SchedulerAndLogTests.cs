@@ -76,8 +76,7 @@ namespace RunSnap.Tests
         {
             var controller = new JobController(Ui.Db);
             string first = ControllerTests.NewName(), second = ControllerTests.NewName();
-            int jobId = ControllerTests.NewJob(controller, first);
-            ControllerTests.NewJob(controller, second);
+            int jobId = ControllerTests.NewJob(controller, first), secondId = ControllerTests.NewJob(controller, second);
             foreach (var job in new[] { first, second })
             {
                 for (int hour = 1; hour <= 2; hour++)
@@ -111,6 +110,7 @@ namespace RunSnap.Tests
             ControllerTests.Sql("DELETE FROM execution_log WHERE job_name IN (@a, @b)", "@a", first, "@b", second);
             ControllerTests.Sql("DELETE FROM error_log WHERE job_name IN (@a, @b)", "@a", first, "@b", second);
             controller.DeleteJob(jobId);
+            controller.DeleteJob(secondId);
         }
 
         private static void Set(Form form, string[] values)
