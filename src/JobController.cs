@@ -476,7 +476,7 @@ FROM [dbo].[job_step] js JOIN [dbo].[job] j ON j.job_id = js.job_id ORDER BY js.
                                                         ,[host_name] AS 'Host Name' 
                                                         ,[job_name] AS 'Job Name' 
                                                         ,[step_name] AS 'Step Name' 
-                                                        ,CONCAT(DATEDIFF(MINUTE, [start_time], [end_time]), '.',  DATEDIFF(SECOND, [start_time], [end_time])) as 'Duration in Minutes.Seconds'
+                                                        ,CONCAT(DATEDIFF(MINUTE, [start_time], [end_time]), '.',  DATEDIFF(SECOND, [start_time], [end_time]) % 60) as 'Duration in Minutes.Seconds'
                                                         ,[start_time] AS 'Start Time' 
                                                         ,[end_time] AS 'End Time' 
                                                         FROM [runsnap].[dbo].[execution_log] WHERE [job_name] = '{EscapeSqlString(jobName)}' ORDER BY [start_time] DESC");
@@ -487,7 +487,7 @@ FROM [dbo].[job_step] js JOIN [dbo].[job] j ON j.job_id = js.job_id ORDER BY js.
                                                         ,[host_name] AS 'Host Name' 
                                                         ,[job_name] AS 'Job Name' 
                                                         ,[step_name] AS 'Step Name' 
-                                                        ,CONCAT(DATEDIFF(MINUTE, [start_time], [end_time]), '.',  DATEDIFF(SECOND, [start_time], [end_time])) as 'Duration in Minutes.Seconds'
+                                                        ,CONCAT(DATEDIFF(MINUTE, [start_time], [end_time]), '.',  DATEDIFF(SECOND, [start_time], [end_time]) % 60) as 'Duration in Minutes.Seconds'
                                                         ,[start_time] AS 'Start Time' 
                                                         ,[end_time] AS 'End Time' 
                                                         FROM [runsnap].[dbo].[execution_log] ORDER BY [start_time] DESC");
@@ -806,6 +806,7 @@ FROM [dbo].[host_directory]");
                     jobScheduleModel.WeeksToWait = dataRow["Weeks_to_Wait"] != null ? dataRow["Weeks_to_Wait"].ToString() : string.Empty;
                     jobScheduleModel.DayOfMonth = dataRow["Day_of_Month"] != null ? dataRow["Day_of_Month"].ToString() : string.Empty;
                     jobScheduleModel.Minutes = dataRow["Minutes"] != null ? dataRow["Minutes"].ToString() : string.Empty;
+                    jobScheduleModel.RepeatEveryHour = dataRow["Repeat_Every_Hour"] != null ? dataRow["Repeat_Every_Hour"].ToString() : string.Empty;
                 }
             }
             catch (Exception ex)
@@ -839,8 +840,6 @@ FROM [dbo].[host_directory]");
                 parameterList.Add("@Days_to_Wait", model.DaysToWait);
                 parameterList.Add("@month", model.Month);
                 parameterList.Add("@weeks_to_wait", model.WeeksToWait);
-                // RepeatEveryHour is sent on save, but GetScheduledJob does not fill it, so a
-                // model loaded from there sends its default value.
                 parameterList.Add("@Repeat_Every_Hour", model.RepeatEveryHour);
                 parameterList.Add("@Event_End", model.EventEnd);
                 parameterList.Add("@Day_of_Month", model.DayOfMonth);

@@ -127,6 +127,7 @@ namespace RunSnap
                 Form frm = NewEditor(isNew ? null : dgExecutable.SelectedRows[0]);
                 // ShowDialog blocks until the editor closes, so the reload below sees its changes.
                 frm.ShowDialog();
+                frm.Dispose();
 
                 LoadData();
             }

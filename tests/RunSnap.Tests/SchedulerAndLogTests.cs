@@ -53,7 +53,10 @@ namespace RunSnap.Tests
         {
             var controller = new JobController(Ui.Db);
             int jobId = ControllerTests.NewJob(controller, ControllerTests.NewName());
-            controller.SaveScheduledJob(new SchedulerModel { JobID = jobId, StartDate = DateTime.Today, EndDate = DateTime.Today, RecurringStep = "Once" });
+            controller.SaveScheduledJob(new SchedulerModel { JobID = jobId, StartDate = DateTime.Today, EndDate = DateTime.Today, RecurringStep = "Once", RepeatEveryHour = "2" });
+            int scheduleId = (int)controller.GetScheduledJobs(jobId).Tables[0].Rows[0]["schedule_id"];
+            controller.SaveScheduledJob(controller.GetScheduledJob(jobId, scheduleId));
+            Assert.Equal("2", controller.GetScheduledJobs(jobId).Tables[0].Rows[0]["Repeat_Every_Hour"]);
             var main = new frmRunsnap(Ui.Db, jobId);
             main.Show();
             Ui.Menu(main, "runToolStripMenuItem");
@@ -82,7 +85,7 @@ namespace RunSnap.Tests
                 for (int hour = 1; hour <= 2; hour++)
                 {
                     var at = DateTime.Now.AddHours(hour);
-                    ControllerTests.Sql("INSERT INTO execution_log (host_name, job_name, step_name, start_time, end_time) VALUES ('h', @j, @s, @t, @t)", "@j", job, "@s", "step" + hour, "@t", at);
+                    ControllerTests.Sql("INSERT INTO execution_log (host_name, job_name, step_name, start_time, end_time) VALUES ('h', @j, @s, @t, @e)", "@j", job, "@s", "step" + hour, "@t", at, "@e", at.AddSeconds(125));
                     ControllerTests.Sql("INSERT INTO error_log (host_name, job_name, step_name, error_number, log_time) VALUES ('h', @j, @s, 1, @t)", "@j", job, "@s", "step" + hour, "@t", at);
                 }
             }
@@ -96,6 +99,8 @@ namespace RunSnap.Tests
                 Assert.Equal(new[] { first, first }, Ui.Column(grid, "Job Name"));
                 Assert.Equal(new[] { "step2", "step1" }, Ui.Column(grid, "Step Name"));
             }
+            Ui.Menu(main, "executionLogMenuItem");
+            Assert.Equal(new[] { "2.5", "2.5" }, Ui.Column(grid, "Duration in Minutes.Seconds"));
             foreach (var allLogs in new[] { "executionLogToolStripMenuItem", "errorLogToolStripMenuItem" })
             {
                 string[] jobs = null;
