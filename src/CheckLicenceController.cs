@@ -16,7 +16,7 @@ namespace RunSnap
         {
             _connectionString = connectionString;
             ErrorLogController errorLogController = new ErrorLogController(_connectionString);
-            if (errorLogController.CheckIfAppliactionLogTableExistis() == false)
+            if (errorLogController.CheckIfApplicationLogTableExists() == false)
             {
                 errorLogController.CreateErrorLogTable();
             }

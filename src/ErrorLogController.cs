@@ -11,14 +11,13 @@ namespace RunSnap
             _connectionString = connectionString;
         }
 
-        public bool CheckIfAppliactionLogTableExistis()
+        public bool CheckIfApplicationLogTableExists()
         {
             bool result = false;
             try
             {
-                SQLDatabaseWrapper sQLDatabaseWrapper = new SQLDatabaseWrapper(_connectionString);
-                sQLDatabaseWrapper
-                    .ExecuteQuery("SELECT TOP 1 log_id FROM [dbo].[application_error_log]");
+                var db = new SQLDatabaseWrapper(_connectionString);
+                db.ExecuteQuery("SELECT TOP 1 log_id FROM [dbo].[application_error_log]");
 
                 result = true;
             }
@@ -34,9 +33,8 @@ namespace RunSnap
         {
             try
             {
-                SQLDatabaseWrapper sQLDatabaseWrapper = new SQLDatabaseWrapper(_connectionString);
-                sQLDatabaseWrapper
-                    .ExecuteQuery("CREATE TABLE [dbo].[application_error_log]( " +
+                var db = new SQLDatabaseWrapper(_connectionString);
+                db.ExecuteQuery("CREATE TABLE [dbo].[application_error_log]( " +
                     "[log_id] [int] IDENTITY(1,1) NOT NULL, " +
                     "[log_message] [nvarchar](max) NOT NULL, " +
                     "[inner_exception] [nvarchar](max) NULL, " +
@@ -65,9 +63,8 @@ namespace RunSnap
         {
             try
             {
-                SQLDatabaseWrapper sQLDatabaseWrapper = new SQLDatabaseWrapper(_connectionString);
-                sQLDatabaseWrapper
-                    .ExecuteQuery("DELETE FROM [dbo].[application_error_log] " +
+                var db = new SQLDatabaseWrapper(_connectionString);
+                db.ExecuteQuery("DELETE FROM [dbo].[application_error_log] " +
                     "WHERE datediff(day, [log_date], GETDATE())  > 60");
             }
             catch (Exception exception)
@@ -83,9 +80,8 @@ namespace RunSnap
         {
             try
             {
-                SQLDatabaseWrapper sQLDatabaseWrapper = new SQLDatabaseWrapper(_connectionString);
-                sQLDatabaseWrapper
-                .ExecuteQuery($"INSERT INTO [dbo].[application_error_log] " +
+                var db = new SQLDatabaseWrapper(_connectionString);
+                db.ExecuteQuery($"INSERT INTO [dbo].[application_error_log] " +
                     $"([log_message] " +
                     $",[inner_exception] " +
                     $",[source] " +

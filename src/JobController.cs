@@ -37,7 +37,7 @@ namespace RunSnap
             // catch block below writes to that table, so this step must stay in the constructor.
             var errorLogController = new ErrorLogController(_connectionString);
 
-            if (!errorLogController.CheckIfAppliactionLogTableExistis())
+            if (!errorLogController.CheckIfApplicationLogTableExists())
             {
                 errorLogController.CreateErrorLogTable();
             }

@@ -503,7 +503,7 @@ namespace RunSnap
                             // The error log table is created on demand before logging, so a
                             // failure to launch the scheduler can be recorded even on a database
                             // without that table.
-                            if (!errorLog.CheckIfAppliactionLogTableExistis())
+                            if (!errorLog.CheckIfApplicationLogTableExists())
                             {
                                 errorLog.CreateErrorLogTable();
                             }

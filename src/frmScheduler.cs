@@ -169,7 +169,7 @@ namespace RunSnap
                 var errorLogController = new ErrorLogController(_connectionString);
                 // The error log table is created on first use if it is not there, before the
                 // insert that needs it.
-                if (!errorLogController.CheckIfAppliactionLogTableExistis())
+                if (!errorLogController.CheckIfApplicationLogTableExists())
                 {
                     errorLogController.CreateErrorLogTable();
                 }

@@ -88,9 +88,9 @@ namespace RunSnap.Tests
         {
             Sql("DROP TABLE IF EXISTS application_error_log");
             var errorLog = new ErrorLogController(Ui.Db);
-            Assert.False(errorLog.CheckIfAppliactionLogTableExistis());
+            Assert.False(errorLog.CheckIfApplicationLogTableExists());
             new JobController(Ui.Db);
-            Assert.True(errorLog.CheckIfAppliactionLogTableExistis());
+            Assert.True(errorLog.CheckIfApplicationLogTableExists());
 
             Sql("INSERT INTO application_error_log (log_message, log_date) VALUES ('old', @d), ('recent', @r)",
                 "@d", DateTime.Today.AddDays(-61), "@r", DateTime.Today.AddDays(-59));
