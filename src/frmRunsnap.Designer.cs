@@ -55,7 +55,7 @@ namespace RunSnap
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.btnRunCommand = new System.Windows.Forms.Button();
             this.btnRun = new System.Windows.Forms.Button();
-            this.btnCommand = new System.Windows.Forms.Button();
+            this.btnOpenJobs = new System.Windows.Forms.Button();
             this.cbJobs = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.btnRefresh = new System.Windows.Forms.Button();
@@ -63,7 +63,7 @@ namespace RunSnap
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.stepsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.triggersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.runToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nativeSchedulerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.executionLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.errorLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dgData = new System.Windows.Forms.DataGridView();
@@ -332,7 +332,7 @@ namespace RunSnap
             // 
             this.splitContainer1.Panel1.Controls.Add(this.btnRunCommand);
             this.splitContainer1.Panel1.Controls.Add(this.btnRun);
-            this.splitContainer1.Panel1.Controls.Add(this.btnCommand);
+            this.splitContainer1.Panel1.Controls.Add(this.btnOpenJobs);
             this.splitContainer1.Panel1.Controls.Add(this.cbJobs);
             this.splitContainer1.Panel1.Controls.Add(this.label1);
             // 
@@ -377,19 +377,19 @@ namespace RunSnap
             this.btnRun.UseVisualStyleBackColor = false;
             this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
             // 
-            // btnCommand
+            // btnOpenJobs
             // 
-            this.btnCommand.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(19)))), ((int)(((byte)(132)))), ((int)(((byte)(214)))));
-            this.btnCommand.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCommand.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.btnCommand.Location = new System.Drawing.Point(346, 10);
-            this.btnCommand.Margin = new System.Windows.Forms.Padding(2);
-            this.btnCommand.Name = "btnCommand";
-            this.btnCommand.Size = new System.Drawing.Size(98, 23);
-            this.btnCommand.TabIndex = 1;
-            this.btnCommand.Text = "Open Jobs";
-            this.btnCommand.UseVisualStyleBackColor = false;
-            this.btnCommand.Click += new System.EventHandler(this.btnCommand_Click);
+            this.btnOpenJobs.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(19)))), ((int)(((byte)(132)))), ((int)(((byte)(214)))));
+            this.btnOpenJobs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnOpenJobs.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.btnOpenJobs.Location = new System.Drawing.Point(346, 10);
+            this.btnOpenJobs.Margin = new System.Windows.Forms.Padding(2);
+            this.btnOpenJobs.Name = "btnOpenJobs";
+            this.btnOpenJobs.Size = new System.Drawing.Size(98, 23);
+            this.btnOpenJobs.TabIndex = 1;
+            this.btnOpenJobs.Text = "Open Jobs";
+            this.btnOpenJobs.UseVisualStyleBackColor = false;
+            this.btnOpenJobs.Click += new System.EventHandler(this.btnOpenJobs_Click);
             // 
             // cbJobs
             // 
@@ -443,7 +443,7 @@ namespace RunSnap
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.stepsMenuItem,
             this.triggersMenuItem,
-            this.runToolStripMenuItem,
+            this.nativeSchedulerMenuItem,
             this.executionLogMenuItem,
             this.errorLogMenuItem});
             this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
@@ -467,12 +467,12 @@ namespace RunSnap
             this.triggersMenuItem.Text = "Triggers";
             this.triggersMenuItem.Click += new System.EventHandler(this.triggersMenuItem_Click);
             // 
-            // runToolStripMenuItem
+            // nativeSchedulerMenuItem
             // 
-            this.runToolStripMenuItem.Name = "runToolStripMenuItem";
-            this.runToolStripMenuItem.Size = new System.Drawing.Size(107, 19);
-            this.runToolStripMenuItem.Text = "Native Scheduler";
-            this.runToolStripMenuItem.Click += new System.EventHandler(this.runToolStripMenuItem_Click);
+            this.nativeSchedulerMenuItem.Name = "nativeSchedulerMenuItem";
+            this.nativeSchedulerMenuItem.Size = new System.Drawing.Size(107, 19);
+            this.nativeSchedulerMenuItem.Text = "Native Scheduler";
+            this.nativeSchedulerMenuItem.Click += new System.EventHandler(this.nativeSchedulerMenuItem_Click);
             // 
             // executionLogMenuItem
             // 
@@ -674,7 +674,7 @@ namespace RunSnap
         private System.Windows.Forms.ToolStripMenuItem executionLogMenuItem;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Button btnRun;
-        private System.Windows.Forms.Button btnCommand;
+        private System.Windows.Forms.Button btnOpenJobs;
         private System.Windows.Forms.Button btnOpenForm;
         private System.Windows.Forms.ToolStripMenuItem errorLogMenuItem;
         private System.Windows.Forms.ToolStripMenuItem triggersMenuItem;
@@ -706,7 +706,7 @@ namespace RunSnap
         private System.Windows.Forms.ToolStripMenuItem helpPageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem technicalSupportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sendFeedbackToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem runToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nativeSchedulerMenuItem;
         private System.Windows.Forms.Button btnDelete;
     }
 }

@@ -239,7 +239,7 @@ namespace RunSnap
             }
         }
 
-        private void runToolStripMenuItem_Click(object sender, EventArgs e)
+        private void nativeSchedulerMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -393,7 +393,7 @@ namespace RunSnap
         #endregion
 
         #region button
-        private void btnCommand_Click(object sender, EventArgs e)
+        private void btnOpenJobs_Click(object sender, EventArgs e)
         {
             frmJobMain frmJobs = new frmJobMain(_connectionString);
             frmJobs.ShowDialog();

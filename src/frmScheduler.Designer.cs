@@ -18,7 +18,7 @@ namespace RunSnap
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtSettingsStartTime = new System.Windows.Forms.DateTimePicker();
             this.dtSettingsStartDate = new System.Windows.Forms.DateTimePicker();
-            this.gbOneTime = new System.Windows.Forms.GroupBox();
+            this.gbRecurrence = new System.Windows.Forms.GroupBox();
             this.panelMonthly = new System.Windows.Forms.Panel();
             this.cbDay12 = new System.Windows.Forms.CheckBox();
             this.cbDay11 = new System.Windows.Forms.CheckBox();
@@ -95,7 +95,7 @@ namespace RunSnap
             this.label1 = new System.Windows.Forms.Label();
             this.btnDelete = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            this.gbOneTime.SuspendLayout();
+            this.gbRecurrence.SuspendLayout();
             this.panelMonthly.SuspendLayout();
             this.groupBox3.SuspendLayout();
             this.panelWeekly.SuspendLayout();
@@ -107,7 +107,7 @@ namespace RunSnap
             // 
             this.groupBox1.Controls.Add(this.dtSettingsStartTime);
             this.groupBox1.Controls.Add(this.dtSettingsStartDate);
-            this.groupBox1.Controls.Add(this.gbOneTime);
+            this.groupBox1.Controls.Add(this.gbRecurrence);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.groupBox2);
             this.groupBox1.Location = new System.Drawing.Point(11, 35);
@@ -137,18 +137,18 @@ namespace RunSnap
             this.dtSettingsStartDate.Size = new System.Drawing.Size(258, 20);
             this.dtSettingsStartDate.TabIndex = 13;
             // 
-            // gbOneTime
+            // gbRecurrence
             // 
-            this.gbOneTime.Controls.Add(this.panelMonthly);
-            this.gbOneTime.Controls.Add(this.panelWeekly);
-            this.gbOneTime.Controls.Add(this.panelDaily);
-            this.gbOneTime.Location = new System.Drawing.Point(103, 38);
-            this.gbOneTime.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.gbOneTime.Name = "gbOneTime";
-            this.gbOneTime.Padding = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.gbOneTime.Size = new System.Drawing.Size(387, 263);
-            this.gbOneTime.TabIndex = 3;
-            this.gbOneTime.TabStop = false;
+            this.gbRecurrence.Controls.Add(this.panelMonthly);
+            this.gbRecurrence.Controls.Add(this.panelWeekly);
+            this.gbRecurrence.Controls.Add(this.panelDaily);
+            this.gbRecurrence.Location = new System.Drawing.Point(103, 38);
+            this.gbRecurrence.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.gbRecurrence.Name = "gbRecurrence";
+            this.gbRecurrence.Padding = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.gbRecurrence.Size = new System.Drawing.Size(387, 263);
+            this.gbRecurrence.TabIndex = 3;
+            this.gbRecurrence.TabStop = false;
             // 
             // panelMonthly
             // 
@@ -1005,7 +1005,7 @@ namespace RunSnap
             this.Text = "Schedule Job";
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.gbOneTime.ResumeLayout(false);
+            this.gbRecurrence.ResumeLayout(false);
             this.panelMonthly.ResumeLayout(false);
             this.panelMonthly.PerformLayout();
             this.groupBox3.ResumeLayout(false);
@@ -1036,7 +1036,7 @@ namespace RunSnap
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtRecureDaily;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.GroupBox gbOneTime;
+        private System.Windows.Forms.GroupBox gbRecurrence;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.RadioButton rbMonthly;

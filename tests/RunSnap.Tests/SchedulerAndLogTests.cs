@@ -59,7 +59,7 @@ namespace RunSnap.Tests
             Assert.Equal("2", controller.GetScheduledJobs(jobId).Tables[0].Rows[0]["Repeat_Every_Hour"]);
             var main = new frmRunsnap(Ui.Db, jobId);
             main.Show();
-            Ui.Menu(main, "runToolStripMenuItem");
+            Ui.Menu(main, "nativeSchedulerMenuItem");
             var grid = Ui.Get<DataGridView>(main, "dgData");
             Assert.Single(grid.Rows.Cast<DataGridViewRow>());
             grid.Rows[0].Selected = true;
