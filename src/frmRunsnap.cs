@@ -226,7 +226,7 @@ namespace RunSnap
                 JobController jobController = new JobController(_connectionString);
                 // Looks up steps by job name here, while LoadData looks them up by job id.
                 dgData.DataSource = jobController.GetJobDefinition(cbJobs.Text,string.Empty);
-                // Column 0 holds the step row id. It is hidden but still read by the edit
+                // Column 0 holds the job id. It is hidden but still read by the edit
                 // handlers.
                 dgData.Columns[0].Visible = false;
             }
@@ -252,7 +252,7 @@ namespace RunSnap
                 Settings.Default.SelectedSubMenuItem = "Scheduler";
                 JobController jobController = new JobController(_connectionString);
                 // Columns 0 and 3 of the scheduled-jobs result are hidden by position. Column 0 is
-                // also read later as the event id, so the query's column order must stay fixed.
+                // also read later as the schedule id, so the query's column order must stay fixed.
                 dgData.DataSource = jobController.GetScheduledJobs((int)cbJobs.SelectedValue).Tables[0];
                 dgData.Columns[0].Visible = false;
                 dgData.Columns[3].Visible = false;
@@ -283,18 +283,15 @@ namespace RunSnap
                 Microsoft.Win32.TaskScheduler.Task task = null;
                 using (Microsoft.Win32.TaskScheduler.TaskService ts = new Microsoft.Win32.TaskScheduler.TaskService())
                 {
-                    using (Microsoft.Win32.TaskScheduler.TaskService tts = new Microsoft.Win32.TaskScheduler.TaskService())
+                    // Searches every task under the folder named by the
+                    // "TaskSchedulerFolderName" app setting. The task's name must equal the
+                    // displayed job name. If several tasks match, the last one wins; if none
+                    // match, the grid shows an empty table.
+                    foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
                     {
-                        // Searches every task under the folder named by the
-                        // "TaskSchedulerFolderName" app setting. The task's name must equal the
-                        // displayed job name. If several tasks match, the last one wins; if none
-                        // match, the grid shows an empty table.
-                        foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
+                        if (t.Name == cbJobs.Text)
                         {
-                            if (t.Name == cbJobs.Text)
-                            {
-                                task = t;
-                            }
+                            task = t;
                         }
                     }
                 }
@@ -440,8 +437,8 @@ namespace RunSnap
                         LoadData();
                         break;
                     case "Scheduler":
-                        // Event id 0 opens the scheduler for a new entry; the edit paths pass the
-                        // selected row's id.
+                        // Schedule id 0 opens the scheduler for a new entry; the edit paths pass
+                        // the selected row's id.
                         frmScheduler frmScheduler = new frmScheduler((int)cbJobs.SelectedValue, _connectionString, 0);
                         frmScheduler.ShowDialog();
                         LoadData();
@@ -512,18 +509,19 @@ namespace RunSnap
                         }
                         break;
                     case "Steps":
-                        // In the Steps grid, column 2 holds the job id and column 0 the step row
-                        // id. This throws if no row is selected; the outer catch logs the error.
-                        int jobId = int.Parse(dgData.SelectedRows[0].Cells[2].Value.ToString());
-                        int rowId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
-                        frmJosStep frm = new frmJosStep(_connectionString, rowId, jobId);
+                        // In the Steps grid, column 0 holds the job id and column 2 the step
+                        // sequence. This throws if no row is selected; the outer catch logs the
+                        // error.
+                        int stepId = int.Parse(dgData.SelectedRows[0].Cells[2].Value.ToString());
+                        int jobId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
+                        frmJosStep frm = new frmJosStep(_connectionString, jobId, stepId);
                         frm.ShowDialog();
                         LoadData();
                         break;
                     case "Scheduler":
-                        // Column 0 of the Scheduler grid is the event id passed on for editing.
-                        int eventId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
-                        frmScheduler frmScheduler = new frmScheduler((int)cbJobs.SelectedValue, _connectionString,eventId);
+                        // Column 0 of the Scheduler grid is the schedule id passed on for editing.
+                        int scheduleId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
+                        frmScheduler frmScheduler = new frmScheduler((int)cbJobs.SelectedValue, _connectionString,scheduleId);
                         frmScheduler.ShowDialog();
                         LoadData();
                         break;
@@ -549,11 +547,11 @@ namespace RunSnap
                 {
                     try
                     {
-                        // Column 0 holds the scheduled entry's row id, and it is deleted together
-                        // with the selected job id.
-                        int rowId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
+                        // Column 0 holds the schedule id, and it is deleted together with the
+                        // selected job id.
+                        int scheduleId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
                         JobController jobController = new JobController(_connectionString);
-                        jobController.DeleteScheduledJob((int)cbJobs.SelectedValue, rowId);
+                        jobController.DeleteScheduledJob((int)cbJobs.SelectedValue, scheduleId);
                         LoadData();
                     }
                     catch (Exception ex)
@@ -588,16 +586,16 @@ namespace RunSnap
                 else if (subMenuClickedItem == "Steps")
                 {
                     // Same column layout as the Steps edit in btnRefresh_Click.
-                    int jobId = int.Parse(dgData.SelectedRows[0].Cells[2].Value.ToString());
-                    int rowId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
-                    frmJosStep frm = new frmJosStep(_connectionString, rowId, jobId);
+                    int stepId = int.Parse(dgData.SelectedRows[0].Cells[2].Value.ToString());
+                    int jobId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
+                    frmJosStep frm = new frmJosStep(_connectionString, jobId, stepId);
                     frm.ShowDialog();
                     LoadData();
                 }
                 else if (subMenuClickedItem == "Scheduler")
                 {
-                    int eventId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
-                    frmScheduler frmScheduler = new frmScheduler((int)cbJobs.SelectedValue, _connectionString,eventId);
+                    int scheduleId = int.Parse(dgData.SelectedRows[0].Cells[0].Value.ToString());
+                    frmScheduler frmScheduler = new frmScheduler((int)cbJobs.SelectedValue, _connectionString,scheduleId);
                     frmScheduler.ShowDialog();
                     LoadData();
                 }
@@ -643,48 +641,44 @@ namespace RunSnap
                     tableTriggers.Columns.Add("Status");
                     Microsoft.Win32.TaskScheduler.Task task = null;
                     using (Microsoft.Win32.TaskScheduler.TaskService ts = new Microsoft.Win32.TaskScheduler.TaskService())
-
                     {
-                        using (Microsoft.Win32.TaskScheduler.TaskService tts = new Microsoft.Win32.TaskScheduler.TaskService())
+                        // Same lookup as the Triggers view, but it matches on the name taken
+                        // from the selected row, because cbJobs.Text may not yet reflect the
+                        // new selection.
+                        foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
                         {
-                            // Same lookup as the Triggers view, but it matches on the name taken
-                            // from the selected row, because cbJobs.Text may not yet reflect the
-                            // new selection.
-                            foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
+                            if (t.Name == jobName)
                             {
-                                if (t.Name == jobName)
-                                {
-                                    task = t;
-                                }
+                                task = t;
                             }
+                        }
 
-                            if (task != null)
+                        if (task != null)
+                        {
+                            foreach (var trigger in task.Definition.Triggers)
                             {
-                                foreach (var trigger in task.Definition.Triggers)
+                                DataRow myTableRow = tableTriggers.NewRow();
+                                switch (trigger.TriggerType)
                                 {
-                                    DataRow myTableRow = tableTriggers.NewRow();
-                                    switch (trigger.TriggerType)
-                                    {
-                                        case Microsoft.Win32.TaskScheduler.TaskTriggerType.Time:
-                                            myTableRow["Trigger"] = "One Time";
-                                            break;
-                                        case Microsoft.Win32.TaskScheduler.TaskTriggerType.Daily:
-                                            myTableRow["Trigger"] = "Daily";
-                                            break;
-                                        case Microsoft.Win32.TaskScheduler.TaskTriggerType.Weekly:
-                                            myTableRow["Trigger"] = "Weekly";
-                                            break;
-                                        case Microsoft.Win32.TaskScheduler.TaskTriggerType.Monthly:
-                                            myTableRow["Trigger"] = "Monthly";
-                                            break;
-                                        default:
-                                            myTableRow["Trigger"] = string.Empty;
-                                            break;
-                                    }
-                                    myTableRow["Details"] = trigger.ToString();
-                                    myTableRow["Status"] = trigger.Enabled == true ? "Enabled" : "Disabled";
-                                    tableTriggers.Rows.Add(myTableRow);
+                                    case Microsoft.Win32.TaskScheduler.TaskTriggerType.Time:
+                                        myTableRow["Trigger"] = "One Time";
+                                        break;
+                                    case Microsoft.Win32.TaskScheduler.TaskTriggerType.Daily:
+                                        myTableRow["Trigger"] = "Daily";
+                                        break;
+                                    case Microsoft.Win32.TaskScheduler.TaskTriggerType.Weekly:
+                                        myTableRow["Trigger"] = "Weekly";
+                                        break;
+                                    case Microsoft.Win32.TaskScheduler.TaskTriggerType.Monthly:
+                                        myTableRow["Trigger"] = "Monthly";
+                                        break;
+                                    default:
+                                        myTableRow["Trigger"] = string.Empty;
+                                        break;
                                 }
+                                myTableRow["Details"] = trigger.ToString();
+                                myTableRow["Status"] = trigger.Enabled == true ? "Enabled" : "Disabled";
+                                tableTriggers.Rows.Add(myTableRow);
                             }
                         }
                     }
@@ -845,14 +839,11 @@ namespace RunSnap
                         Microsoft.Win32.TaskScheduler.Task task = null;
                         using (Microsoft.Win32.TaskScheduler.TaskService ts = new Microsoft.Win32.TaskScheduler.TaskService())
                         {
-                            using (Microsoft.Win32.TaskScheduler.TaskService tts = new Microsoft.Win32.TaskScheduler.TaskService())
+                            foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
                             {
-                                foreach (var t in ts.GetFolder(ConfigurationManager.AppSettings["TaskSchedulerFolderName"]).AllTasks)
+                                if (t.Name == cbJobs.Text)
                                 {
-                                    if (t.Name == cbJobs.Text)
-                                    {
-                                        task = t;
-                                    }
+                                    task = t;
                                 }
                             }
                         }
