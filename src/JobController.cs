@@ -774,7 +774,7 @@ FROM [dbo].[host_directory]");
         /// If no schedule matches, the model keeps ScheduleId 0 and default dates. Callers can test
         /// ScheduleId to detect this.
         /// </summary>
-        public SchedulerModel GetScheduledJob(int jobId, int schedule_id)
+        public SchedulerModel GetScheduledJob(int jobId, int scheduleId)
         {
             var jobScheduleModel = new SchedulerModel();
 
@@ -782,13 +782,13 @@ FROM [dbo].[host_directory]");
             {
                 var db = new SQLDatabaseWrapper(_connectionString);
 
-                var dataSet = db.ExecuteQuery($"SELECT * FROM [dbo].[schedule] WHERE [job_id] = {jobId} and [schedule_id] = {schedule_id}");
+                var dataSet = db.ExecuteQuery($"SELECT * FROM [dbo].[schedule] WHERE [job_id] = {jobId} and [schedule_id] = {scheduleId}");
 
                 if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
                 {
                     var dataRow = dataSet.Tables[0].Rows[0];
 
-                    jobScheduleModel.ScheduleId = schedule_id;
+                    jobScheduleModel.ScheduleId = scheduleId;
                     // Both dates and both times are parsed from their text form, so a NULL in any
                     // of these four columns throws and the rest of the model stays unset.
                     jobScheduleModel.StartDate = DateTime.Parse(dataRow["start_date"].ToString());
@@ -856,14 +856,14 @@ FROM [dbo].[host_directory]");
             }
         }
 
-        public void DeleteScheduledJob(int jobId, int schedule_id)
+        public void DeleteScheduledJob(int jobId, int scheduleId)
         {
             try
             {
                 var db = new SQLDatabaseWrapper(_connectionString);
 
                 // Both ids must match. A schedule id belonging to another job deletes nothing.
-                db.ExecuteQuery($"DELETE FROM [dbo].[schedule] WHERE [job_id] = {jobId} and [schedule_id] = {schedule_id}");
+                db.ExecuteQuery($"DELETE FROM [dbo].[schedule] WHERE [job_id] = {jobId} and [schedule_id] = {scheduleId}");
 
             }
             catch (Exception ex)

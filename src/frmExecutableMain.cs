@@ -61,7 +61,7 @@ namespace RunSnap
             {
                 try
                 {
-                    // Cell 0 is the job name and cell 1 the group, so the first table from
+                    // Cell 0 is the host name and cell 1 the executable, so the first table from
                     // GetExecutables must keep that column order. With no row selected this index
                     // throws, and the catch logs and reports it.
                     JobController jobController = new JobController(_connectionString);

@@ -9,11 +9,11 @@ namespace RunSnap
         private string _connectionString;
         private int _jobId;
         private int _scheduleId;
-        public frmScheduler(int jobId, string connectionString, int scheduleID)
+        public frmScheduler(int jobId, string connectionString, int scheduleId)
         {
             InitializeComponent();
             _jobId = jobId;
-            _scheduleId = scheduleID;
+            _scheduleId = scheduleId;
             _connectionString = connectionString;
             // LoadData reads the ids and connection string and fills the controls, so it must run
             // after both InitializeComponent and the field assignments.

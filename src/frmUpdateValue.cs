@@ -36,9 +36,9 @@ namespace RunSnap
             try
             {
                 // None opens the application's own .exe.config, not a per-user file.
-                Configuration udpConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
-                var settings = udpConfig.AppSettings.Settings;
+                var settings = configuration.AppSettings.Settings;
                 // Each key is added when absent, because setting Value on a missing entry would
                 // throw.
                 if (settings["WorkingDirectory"] == null)
@@ -59,10 +59,10 @@ namespace RunSnap
                     settings["ScriptLocation"].Value = this.txtScriptLocation.Text;
                 }
 
-                udpConfig.Save(ConfigurationSaveMode.Modified);
+                configuration.Save(ConfigurationSaveMode.Modified);
                 // Without this refresh, later AppSettings reads in this process would still return
                 // the cached old values.
-                ConfigurationManager.RefreshSection(udpConfig.AppSettings.SectionInformation.Name);
+                ConfigurationManager.RefreshSection(configuration.AppSettings.SectionInformation.Name);
 
                 // The form closes only after a successful save. On failure it stays open with the
                 // entered text.
